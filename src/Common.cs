@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using hictr520;
-using h0_index;
 using System.Drawing;
 
 namespace spct5204
@@ -182,14 +180,14 @@ namespace spct5204
         /// Counter00 Form
         /// フォーム終了時呼び出し
         /// </summary>
-        public static void CommonFormClose(h0_index.h0_index menuFrm)
+        public static void CommonFormClose(h0_index menuFrm)
         {
             short sRtn;
             if (spct5204.hDev != UInt32.MaxValue)
             {
                 // hDev equal to UInt32.MaxValue marks that no device is open. Resetting it here
                 // keeps a later close or open from reusing a stale handle.
-                sRtn = (short)hictr520.hictr520.ct520_CloseDevice(spct5204.hDev);
+                sRtn = (short)hictr520.ct520_CloseDevice(spct5204.hDev);
                 spct5204.hDev = UInt32.MaxValue;
             }
             //メニュー画面にデバイスIDを渡す
@@ -359,7 +357,7 @@ namespace spct5204
             if (uiStatus != 0)
             {
                 MessageBox.Show("カウンター初期化失敗!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                uiStatus = hictr520.hictr520.ct520_CloseDevice(spct5204.hDev);
+                uiStatus = hictr520.ct520_CloseDevice(spct5204.hDev);
                 spct5204.hDev = UInt32.MaxValue;
                 return uiStatus;
             }
@@ -588,7 +586,7 @@ namespace spct5204
                 // Bit 0x20 of the status word goes with channel 0 and bit 0x10 with channel 1.
                 // CommonTimSts shows a channel as running (Lime) when its bit is clear, so the
                 // latch setup here happens only while the channel is stopped.
-                uiStatus = hictr520.hictr520.ct520_rXYSts(spct5204.hDev, ref uSts);
+                uiStatus = hictr520.ct520_rXYSts(spct5204.hDev, ref uSts);
 
                 if ((uCtr_Ch == 0) && ((uSts & 0x20) == 0x20))
                 {
@@ -695,20 +693,20 @@ namespace spct5204
             // ラッチ付比較
             if (FormNo == Common.H2_LTC)
             {
-                UInt32 ui_Status = hictr520.hictr520.ct520_rXYSts(spct5204.hDev, ref uSts);
+                UInt32 ui_Status = hictr520.ct520_rXYSts(spct5204.hDev, ref uSts);
                 if ((uCtr_Ch == 0) && ((uSts & 0x20) == 0x20))
                 {
                     // The latch sources are cleared by keeping only the high byte of port 0x38,
                     // but only if the status bit shows this channel stopped.
-                    ui_Status = hictr520.hictr520.ct520_rPortW(spct5204.hDev, 0x38, ref rdat);
+                    ui_Status = hictr520.ct520_rPortW(spct5204.hDev, 0x38, ref rdat);
                     rdat = (UInt16)(rdat & 0xFF00);
-                    ui_Status = hictr520.hictr520.ct520_wPortW(spct5204.hDev, 0x38, rdat);
+                    ui_Status = hictr520.ct520_wPortW(spct5204.hDev, 0x38, rdat);
                 }
                 if ((uCtr_Ch == 1) && ((uSts & 0x10) == 0x10))
                 {
-                    ui_Status = hictr520.hictr520.ct520_rPortW(spct5204.hDev, 0x38, ref rdat);
+                    ui_Status = hictr520.ct520_rPortW(spct5204.hDev, 0x38, ref rdat);
                     rdat = (UInt16)(rdat & 0xFF00);
-                    ui_Status = hictr520.hictr520.ct520_wPortW(spct5204.hDev, 0x38, rdat);
+                    ui_Status = hictr520.ct520_wPortW(spct5204.hDev, 0x38, rdat);
                 }
             }
 
@@ -756,7 +754,7 @@ namespace spct5204
             UInt16 i;
             int iData;
 
-            UInt32 uiStatus = hictr520.hictr520.ct520_rXYSts(spct5204.hDev, ref uSts);
+            UInt32 uiStatus = hictr520.ct520_rXYSts(spct5204.hDev, ref uSts);
             // Both bits set means both channels are idle, so the settings controls become editable
             // again.
             if (((uSts & 0x10) == 0x10)
@@ -866,12 +864,12 @@ namespace spct5204
 
             // Registers and ports are read first, so that only the chosen bits change below and
             // every other bit is written back as read.
-            uiStatus = hictr520.hictr520.ct520_rXYReg(spct5204.hDev, 199, ref wFuncAssign1);
-            uiStatus = hictr520.hictr520.ct520_rXYReg(spct5204.hDev, 200, ref wFuncAssign2);
-            uiStatus = hictr520.hictr520.ct520_rPortW(spct5204.hDev, 0x30, ref iPortwLtch1);
-            uiStatus = hictr520.hictr520.ct520_rPortW(spct5204.hDev, 0x32, ref iPortwLtch2);
-            uiStatus = hictr520.hictr520.ct520_rPortW(spct5204.hDev, 0x34, ref iPortwLtch3);
-            uiStatus = hictr520.hictr520.ct520_rPortW(spct5204.hDev, 0x38, ref iPortwLtch4);
+            uiStatus = hictr520.ct520_rXYReg(spct5204.hDev, 199, ref wFuncAssign1);
+            uiStatus = hictr520.ct520_rXYReg(spct5204.hDev, 200, ref wFuncAssign2);
+            uiStatus = hictr520.ct520_rPortW(spct5204.hDev, 0x30, ref iPortwLtch1);
+            uiStatus = hictr520.ct520_rPortW(spct5204.hDev, 0x32, ref iPortwLtch2);
+            uiStatus = hictr520.ct520_rPortW(spct5204.hDev, 0x34, ref iPortwLtch3);
+            uiStatus = hictr520.ct520_rPortW(spct5204.hDev, 0x38, ref iPortwLtch4);
 
             if (wChkLtch[4].Checked)
             {
@@ -882,7 +880,7 @@ namespace spct5204
                     // is written. A negative number parses and is cast to a large UInt32 value.
                     iRcmp = int.Parse(wTxtRcmp.Text);
                     uiRcmp = (UInt32)iRcmp;
-                     uiStatus = hictr520.hictr520.ct520_wXYReg(spct5204.hDev, 130, uiRcmp);
+                     uiStatus = hictr520.ct520_wXYReg(spct5204.hDev, 130, uiRcmp);
                 }
                 catch
                 {
@@ -917,12 +915,12 @@ namespace spct5204
 
             // The reads come from registers 199 and 200, but the writes go to 135 and 136. The
             // updated function words are only written here, after both modes have been handled.
-            uiStatus = hictr520.hictr520.ct520_wXYReg(spct5204.hDev, 135, wFuncAssign1);
-            uiStatus = hictr520.hictr520.ct520_wXYReg(spct5204.hDev, 136, wFuncAssign2);
-            uiStatus = hictr520.hictr520.ct520_wPortW(spct5204.hDev, 0x30, iPortwLtch1);
-            uiStatus = hictr520.hictr520.ct520_wPortW(spct5204.hDev, 0x32, iPortwLtch2);
-            uiStatus = hictr520.hictr520.ct520_wPortW(spct5204.hDev, 0x34, iPortwLtch3);
-            uiStatus = hictr520.hictr520.ct520_wPortW(spct5204.hDev, 0x38, iPortwLtch4);
+            uiStatus = hictr520.ct520_wXYReg(spct5204.hDev, 135, wFuncAssign1);
+            uiStatus = hictr520.ct520_wXYReg(spct5204.hDev, 136, wFuncAssign2);
+            uiStatus = hictr520.ct520_wPortW(spct5204.hDev, 0x30, iPortwLtch1);
+            uiStatus = hictr520.ct520_wPortW(spct5204.hDev, 0x32, iPortwLtch2);
+            uiStatus = hictr520.ct520_wPortW(spct5204.hDev, 0x34, iPortwLtch3);
+            uiStatus = hictr520.ct520_wPortW(spct5204.hDev, 0x38, iPortwLtch4);
 
             // The timer value is written only after the latch ports are set. If it fails to parse,
             // 1 is returned, but the port changes above stay in effect.
@@ -935,7 +933,7 @@ namespace spct5204
                     // The timer width goes to register 134 scaled by 100, the same way as in
                     // SetTmrData. For example, "1000" is written as 100000.
                     uiRcmp *= 100;
-                    uiStatus = hictr520.hictr520.ct520_wXYReg(spct5204.hDev, 134, uiRcmp);
+                    uiStatus = hictr520.ct520_wXYReg(spct5204.hDev, 134, uiRcmp);
                 }
                 catch
                 {
@@ -960,9 +958,9 @@ namespace spct5204
 
             UInt32 wFuncAssign1 = 0;
 
-            UInt32 uiStatus = hictr520.hictr520.ct520_rXYReg(spct5204.hDev, 199, ref wFuncAssign1);
-            uiStatus = hictr520.hictr520.ct520_rPortW(spct5204.hDev, 0x32, ref uPortwTmr1);
-            uiStatus = hictr520.hictr520.ct520_rPortW(spct5204.hDev, 0x34, ref uPortwTmr2);
+            UInt32 uiStatus = hictr520.ct520_rXYReg(spct5204.hDev, 199, ref wFuncAssign1);
+            uiStatus = hictr520.ct520_rPortW(spct5204.hDev, 0x32, ref uPortwTmr1);
+            uiStatus = hictr520.ct520_rPortW(spct5204.hDev, 0x34, ref uPortwTmr2);
 
             if (wOptWidth[0].Checked)       //μs
             {
@@ -1022,10 +1020,10 @@ namespace spct5204
             // because this is unchecked arithmetic.
             uiInterval *= 100;
 
-            uiStatus = hictr520.hictr520.ct520_wXYReg(spct5204.hDev, 135, wFuncAssign1);
-            uiStatus = hictr520.hictr520.ct520_wPortW(spct5204.hDev, 0x32, uPortwTmr1);
-            uiStatus = hictr520.hictr520.ct520_wPortW(spct5204.hDev, 0x34, uPortwTmr2);
-            uiStatus = hictr520.hictr520.ct520_wXYReg(spct5204.hDev, 134, uiInterval);
+            uiStatus = hictr520.ct520_wXYReg(spct5204.hDev, 135, wFuncAssign1);
+            uiStatus = hictr520.ct520_wPortW(spct5204.hDev, 0x32, uPortwTmr1);
+            uiStatus = hictr520.ct520_wPortW(spct5204.hDev, 0x34, uPortwTmr2);
+            uiStatus = hictr520.ct520_wXYReg(spct5204.hDev, 134, uiInterval);
 
             return 0;
         }

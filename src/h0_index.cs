@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;        // Interop Services
 
-using hpci520.csw;                        // デバイスドライバ ファンクション インターフェースへのアクセス
-
 namespace spct5204
 {
 	// *************************************************************************

@@ -736,7 +736,7 @@ namespace spct5204
                 ch += (UInt16)1;
             }
             // Channel and handle are passed by ref to the sct520 wrapper.
-            UInt32 ret = spct5204.sct520_InitMM(ref spct5204.hDev, ref ch);
+            spct5204.sct520_InitMM(ref spct5204.hDev, ref ch);
         }
         // -----
         // 最大-最小計測終了
@@ -754,7 +754,7 @@ namespace spct5204
             // per channel. The buttons change before the device call.
             Common.wCmdStrtMM[ch].Enabled = true;
             Common.wCmdStopMM[ch].Enabled = false;
-            UInt32 ret = spct5204.sct520_StopMM(ref spct5204.hDev, ref ch);
+            spct5204.sct520_StopMM(ref spct5204.hDev, ref ch);
         }
         // -----
         // 最大-最小計測開始
@@ -772,7 +772,7 @@ namespace spct5204
             // begins on the device.
             Common.wCmdStrtMM[ch].Enabled = false;
             Common.wCmdStopMM[ch].Enabled = true;
-            UInt32 ret = spct5204.sct520_StrtMM(ref spct5204.hDev, ref ch);
+            spct5204.sct520_StrtMM(ref spct5204.hDev, ref ch);
         }
         //-------------------------------------------------
         // タイマイベント
