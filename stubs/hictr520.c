@@ -43,12 +43,7 @@ uint32_t ct520_GetDeviceCount(uint32_t *num)
 uint32_t ct520_GetDeviceInfo(uint32_t *num, HPCDEVICEINFO *info)
 {
     if (*num < 1) return ERR;
-    info[0].nBusNumber = 0;
-    info[0].nDeviceNumber = 0;
-    info[0].dwIoPortAddress = 0;
-    info[0].dwIrqNo = 0;
-    info[0].dwNumber = 0;
-    info[0].dwBoardID = 0;
+    info[0] = (HPCDEVICEINFO){ 0 };     /* the one board: board ID 0 */
     return 0;
 }
 
