@@ -307,7 +307,7 @@ namespace spct5204
 			this.Label2.Name = "Label2";
 			this.Label2.Size = new System.Drawing.Size(100, 16);
 			this.Label2.TabIndex = 65;
-			this.Label2.Text = "Xch";
+			this.Label2.Text = "Ych";
 			this.Label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// Label1
