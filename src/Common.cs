@@ -352,14 +352,13 @@ namespace spct5204
             //カウンタ部の初期化
             uiStatus = spct5204.sct520_InitCtr(ref spct5204.hDev);
             // If init fails, the device is closed and the handle is reset, so the next Open starts
-            // again from nothing. The close result is returned and may be 0, which a caller would
-            // read as success.
+            // again from nothing. Like every other failure it returns 1, whatever the close gave.
             if (uiStatus != 0)
             {
                 MessageBox.Show("カウンター初期化失敗!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 uiStatus = hictr520.ct520_CloseDevice(spct5204.hDev);
                 spct5204.hDev = UInt32.MaxValue;
-                return uiStatus;
+                return 1;
             }
             return 0;
         }
