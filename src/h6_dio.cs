@@ -370,6 +370,8 @@ namespace spct5204
 			uint ret;
 
 			ret = Common.OpenDevice();
+			// A failed open leaves the form closed, as Load set it.
+			if(ret != 0) return;
 
 			Label1.Enabled = true;
 			Label2.Enabled = true;
