@@ -616,20 +616,21 @@ namespace spct5204 {
 			spct5204.sct520_ReadMax(ref spct5204.hDev, ref Ch, ref wDat);
 			UInt32 wMax = wDat;
 			// Counts become usec as count * 25 / 1000 with integer division, so 40000 counts show
-			// 1000 and anything under 40 counts shows 0.
-			wMax = wMax * 25 / 1000;
+			// 1000 and anything under 40 counts shows 0. The product is taken as long, as in
+			// TimSts_Tick, so a count above 171.8 million does not wrap.
+			wMax = (UInt32)((long)wMax * 25 / 1000);
 			int wMax1 = (int)wMax;
 			LblMax.Text = wMax1.ToString("D");
 			// ***** MINレジスタ読み込み表示 *****
 			spct5204.sct520_ReadMin(ref spct5204.hDev, ref Ch, ref wDat);
 			wMax = wDat;
-			wMax = wMax * 25 / 1000;
+			wMax = (UInt32)((long)wMax * 25 / 1000);
 			wMax1 = (int)wMax;
 			LblMin.Text = wMax1.ToString("D");
 			// ***** LTCHレジスタ読み込み表示 *****
 			spct5204.sct520_ReadLtc(ref spct5204.hDev, ref Ch, ref wDat);
 			wMax = wDat;
-			wMax = wMax * 25 / 1000;
+			wMax = (UInt32)((long)wMax * 25 / 1000);
 			wMax1 = (int)wMax;
 			LblLtch.Text = wMax1.ToString("D");
 		}
@@ -640,7 +641,7 @@ namespace spct5204 {
 			UInt32 wDat = 0;
 			spct5204.sct520_ClrCtr(ref spct5204.hDev, ref Ch);		// LTCHクリア
 			spct5204.sct520_ReadLtc(ref spct5204.hDev, ref Ch, ref wDat);
-			int wMax = (int)wDat;
+			int wMax = (int)((long)wDat * 25 / 1000);
 			LblLtch.Text = wMax.ToString("D");
 		}
 
