@@ -582,9 +582,9 @@ namespace spct5204
             //ラッチ付、比較、Zクリア付
             if (FormNo == Common.H2_LTC)
             {
-                // Bit 0x20 of the status word goes with channel 0 and bit 0x10 with channel 1.
-                // CommonTimSts shows a channel as running (Lime) when its bit is clear, so the
-                // latch setup here happens only while the channel is stopped.
+                // Bit 0x10 of the status word is set while channel 0 is stopped and bit 0x20 while
+                // channel 1 is, as CommonTimSts shows them. The latch setup shared by both
+                // channels is rewritten only while the other channel is stopped.
                 uiStatus = hictr520.ct520_rXYSts(spct5204.hDev, ref uSts);
 
                 if ((uCtr_Ch == 0) && ((uSts & 0x20) == 0x20))
@@ -696,7 +696,7 @@ namespace spct5204
                 if ((uCtr_Ch == 0) && ((uSts & 0x20) == 0x20))
                 {
                     // The latch sources are cleared by keeping only the high byte of port 0x38,
-                    // but only if the status bit shows this channel stopped.
+                    // but only if the status bit shows the other channel stopped.
                     ui_Status = hictr520.ct520_rPortW(spct5204.hDev, 0x38, ref rdat);
                     rdat = (UInt16)(rdat & 0xFF00);
                     ui_Status = hictr520.ct520_wPortW(spct5204.hDev, 0x38, rdat);
